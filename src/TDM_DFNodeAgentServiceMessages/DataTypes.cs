@@ -1,0 +1,5 @@
+using Newtonsoft.Json;
+
+namespace NationalInstruments.TDM.Processing.MessageLibrary.TDM_DFNodeAgentServiceMessages
+{
+}

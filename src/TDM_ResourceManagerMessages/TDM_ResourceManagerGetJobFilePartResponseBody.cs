@@ -1,0 +1,65 @@
+using System;
+using Newtonsoft.Json;
+using NationalInstruments.Skyline.MessageBus.DataTypes;
+using NationalInstruments.TDM.MessageLibrary;
+using NationalInstruments.TDM.Processing.MessageLibrary.MessageObjects;
+
+namespace NationalInstruments.TDM.Processing.MessageLibrary.TDM_ResourceManagerMessages
+{
+	/// <summary>
+	/// 
+	///  Contains the TDM_ResourceManagerGetJobFilePartResponseBody parameters
+	///  You also'll find this structure in:
+	///  - CIP
+	///  
+	/// </summary>
+	public class TDM_ResourceManagerGetJobFilePartResponseBody
+	{
+		#region Public properties
+
+		/// <summary>
+		///
+		///  CustomHeader parameter
+		///  
+		/// </summary>
+		public CustomHeader CustomHeader { get; set; }
+
+		/// <summary>
+		/// 
+		///  JobId parameter
+		///  
+		/// </summary>
+		[JsonProperty("JobID")]
+		public GuidString JobId { get; set; }
+
+		/// <summary>
+		/// 
+		///  Offset parameter
+		///  
+		/// </summary>
+		public Int64 Offset { get; set; }
+
+		/// <summary>
+		/// 
+		///  NumBytes parameter
+		///  
+		/// </summary>
+		public Int32 NumBytes { get; set; }
+
+		/// <summary>
+		/// 
+		///  EoF parameter
+		///  
+		/// </summary>
+		public Boolean EoF { get; set; }
+
+		/// <summary>
+		/// 
+		///  Data parameter
+		///  
+		/// </summary>
+		public Byte[] Data { get; set; }
+
+		#endregion
+	}
+}
