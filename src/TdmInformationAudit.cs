@@ -2,12 +2,12 @@ using System;
 using System.Text;
 using NationalInstruments.Skyline.MessageBus;
 using System.ComponentModel.Composition;
-using NationalInstruments.TDM.Processing.MessageLibrary.EnqueueMessages;
 using NationalInstruments.TDM.Processing.MessageLibrary;
 using NationalInstruments.TDM.Processing.MessageLibrary.MessageObjects;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Globalization;
+using JsonConverters = NationalInstruments.Skyline.MessageBus.JsonConverters;
 
 namespace NationalInstruments.TDM.Processing.MessageLibrary
 {
@@ -737,17 +737,6 @@ namespace NationalInstruments.TDM.Processing.MessageLibrary
 
                 return body;
             }
-        }
-        /// <summary>
-        /// This is the JSON body that describes a batch to be created. Batch stays null when it is
-        /// absent from the incoming JSON.
-        /// </summary>
-        public class TDM_InformationAuditCreateBatchRoutedMessageBody
-        {
-            #region Public Properties
-            public CustomHeader CustomHeader {get; set;}
-            public IABatch Batch {get; set;}
-            #endregion
         }
     }
 }

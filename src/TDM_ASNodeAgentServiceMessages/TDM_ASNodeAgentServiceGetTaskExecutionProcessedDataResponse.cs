@@ -3,8 +3,6 @@ using Newtonsoft.Json.Serialization;
 using NationalInstruments.Skyline.MessageBus;
 using NationalInstruments.Skyline.MessageBus.Interfaces;
 using NationalInstruments.Skyline.MessageBus.JsonConverters;
-using NationalInstruments.Skyline.Logging;
-using NationalInstruments.Skyline.MessageBus.Serialization;
 using NationalInstruments.TDM.Processing.MessageLibrary.MessageObjects;
 using System;
 

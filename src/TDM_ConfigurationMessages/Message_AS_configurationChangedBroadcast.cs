@@ -3,7 +3,6 @@ using System;
 using NationalInstruments.Skyline.MessageBus;
 using NationalInstruments.Skyline.MessageBus.Interfaces;
 using NationalInstruments.Skyline.MessageBus.JsonConverters;
-using NationalInstruments.Skyline.MessageBus.Messages;
 using System.Text;
 using NationalInstruments.TDM.Processing.MessageLibrary.MessageObjects;
 using System.Globalization;

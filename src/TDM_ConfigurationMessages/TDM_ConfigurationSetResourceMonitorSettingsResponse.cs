@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 using NationalInstruments.Skyline.MessageBus;
 using NationalInstruments.Skyline.MessageBus.Interfaces;
 using NationalInstruments.Skyline.MessageBus.JsonConverters;
-using NationalInstruments.Skyline.MessageBus.Messages;
 using NationalInstruments.TDM.Processing.MessageLibrary.MessageObjects;
 
 namespace NationalInstruments.TDM.Processing.MessageLibrary.TDM_ConfigurationMessages

@@ -612,19 +612,4 @@ namespace NationalInstruments.TDM.Processing.MessageLibrary.TDM_DFAdminServiceMe
         }
     }
 
-    /// <summary>
-    /// This is the JSON body of the processing-state reply. The class it is used with is not part
-    /// of this file.
-    /// </summary>
-    public class TDM_DFAdminServiceGetCustomPropertiesStatisticsProcessingStateResponseBody
-    {
-        public NationalInstruments.TDM.Processing.MessageLibrary.MessageObjects.CustomHeader CustomHeader {get;set;}
-        /// <summary>
-        /// When the JSON omits this member, or the body is empty, Active deserializes to false, so
-        /// a missing value reads as not active.
-        /// </summary>
-        public bool Active {get;set;}
-
-    }
-
 }

@@ -15,6 +15,7 @@ using NationalInstruments.TDM.Processing.MessageLibrary.TDM_DFNodeAgentServiceMe
 using Newtonsoft.Json;
 using NationalInstruments.Skyline.MessageBus;
 using NationalInstruments.Skyline.MessageBus.Interfaces;
+using JsonConverters = NationalInstruments.Skyline.MessageBus.JsonConverters;
 
 namespace NationalInstruments.TDM.Processing.MessageLibrary.TDM_DFAdminServiceMessages
 {

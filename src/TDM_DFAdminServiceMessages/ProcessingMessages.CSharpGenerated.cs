@@ -16,6 +16,7 @@ using Newtonsoft.Json;
 using NationalInstruments.TDM.Processing.MessageLibrary.MessageObjects;
 using NationalInstruments.Skyline.MessageBus;
 using NationalInstruments.Skyline.MessageBus.Interfaces;
+using JsonConverters = NationalInstruments.Skyline.MessageBus.JsonConverters;
 
 namespace NationalInstruments.TDM.Processing.MessageLibrary.TDM_DFAdminServiceMessages
 {

@@ -4,6 +4,7 @@ using NationalInstruments.Skyline.MessageBus.Interfaces;
 using System.Globalization;
 using System.Text;
 using JsonConverter = Newtonsoft.Json.JsonConverter;
+using JsonConverters = NationalInstruments.Skyline.MessageBus.JsonConverters;
 
 namespace NationalInstruments.TDM.Processing.MessageLibrary.TDM_DFAdminServiceMessages
 {

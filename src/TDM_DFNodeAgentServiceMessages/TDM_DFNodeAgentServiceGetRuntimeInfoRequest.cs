@@ -3,12 +3,12 @@ using System.Globalization;
 using System.Text;
 
 using NationalInstruments.Skyline.MessageBus;
-using NationalInstruments.Skyline.MessageBus.Annotations;
 using NationalInstruments.Skyline.MessageBus.Interfaces;
 using NationalInstruments.Skyline.MessageBus.JsonConverters;
 using NationalInstruments.TDM.Processing.MessageLibrary.MessageObjects;
 
 using Newtonsoft.Json;
+using System.Net.Mime;
 
 // disabling style cop for generated code
 #pragma warning disable SA1600 // Elements should be documented

@@ -1,7 +1,6 @@
 using System;
 using Newtonsoft.Json;
 using NationalInstruments.Skyline.MessageBus;
-using NationalInstruments.Skyline.MessageBus.Extensions;
 using NationalInstruments.Skyline.MessageBus.Interfaces;
 using NationalInstruments.Skyline.MessageBus.JsonConverters;
 using NationalInstruments.TDM.Processing.MessageLibrary.MessageObjects;

@@ -6,6 +6,7 @@ namespace NationalInstruments.TDM.Processing.MessageLibrary.TDM_DiagnosticsMessa
 	using NationalInstruments.TDM.Processing.MessageLibrary;
 	using NationalInstruments.TDM.Processing.MessageLibrary.MessageObjects;
 	using System.Linq;
+	using JsonConverters = NationalInstruments.Skyline.MessageBus.JsonConverters;
 
 	///<summary>
 	/// Body of the TDM_DiagnosticsClearLogFiles response.

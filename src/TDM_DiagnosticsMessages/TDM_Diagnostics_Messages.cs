@@ -1,6 +1,4 @@
 using NationalInstruments.Skyline.MessageBus;
-using NationalInstruments.Skyline.MessageBus.DataTypes;
-using NationalInstruments.Skyline.MessageBus.DataTypes.GenericType;
 using NationalInstruments.Skyline.MessageBus.Interfaces;
 using NationalInstruments.Skyline.MessageBus.JsonConverters;
 using NationalInstruments.TDM.Processing.MessageLibrary;

@@ -1,4 +1,3 @@
-using NationalInstruments.TDM.Processing.MessageLibrary.DataNavigatorMessageLibraryMessages.Dependencies;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 

@@ -989,12 +989,4 @@ namespace NationalInstruments.TDM.Processing.MessageLibrary.TDM_InformationAudit
 
   }
 
-    /// <summary>
-    /// The public property name is the JSON key, as in the other body classes.
-    /// </summary>
-    public class TDM_InformationAuditDeleteEnvironmentResponseBody
-    {
-        public CustomHeader CustomHeader { get; set; }
-    }
-
 }

@@ -3,6 +3,7 @@ using NationalInstruments.TDM.Processing.MessageLibrary.MessageObjects;
 using Newtonsoft.Json;
 using System;
 using System.Text;
+using JsonConverters = NationalInstruments.Skyline.MessageBus.JsonConverters;
 
 namespace NationalInstruments.TDM.Processing.MessageLibrary.TDM_InformationAuditMessages
 {

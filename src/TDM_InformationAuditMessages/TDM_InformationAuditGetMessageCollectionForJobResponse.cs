@@ -5,6 +5,7 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Text;
+using JsonConverters = NationalInstruments.Skyline.MessageBus.JsonConverters;
 
 namespace NationalInstruments.TDM.Processing.MessageLibrary.TDM_InformationAuditMessages
 {

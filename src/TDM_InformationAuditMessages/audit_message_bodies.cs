@@ -4,6 +4,7 @@ using NationalInstruments.TDM.Processing.MessageLibrary.MessageObjects;
 using System;
 using System.Text;
 using System.Globalization;
+using JsonConverters = NationalInstruments.Skyline.MessageBus.JsonConverters;
 
 namespace NationalInstruments.TDM.Processing.MessageLibrary.TDM_InformationAuditMessages
 {

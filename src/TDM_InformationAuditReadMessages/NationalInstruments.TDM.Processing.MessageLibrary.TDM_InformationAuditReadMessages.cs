@@ -3,7 +3,6 @@ using System.Text;
 
 using NationalInstruments.Skyline.MessageBus;
 using NationalInstruments.Skyline.MessageBus.JsonConverters;
-using NationalInstruments.Skyline.Common.Interfaces;
 using NationalInstruments.Skyline.MessageBus.Interfaces;
 
 using Newtonsoft.Json;

@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 using NationalInstruments.Skyline.MessageBus;
 using NationalInstruments.Skyline.MessageBus.JsonConverters;
-using NationalInstruments.Skyline.MessageBus.Util;
 using NationalInstruments.TDM.Processing.MessageLibrary.MessageObjects;
 using NationalInstruments.TDM.Processing.MessageLibrary.TDM_InformationAuditReadMessages;
 using System.Globalization;

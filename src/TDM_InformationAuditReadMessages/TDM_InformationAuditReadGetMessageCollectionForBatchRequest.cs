@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 using NationalInstruments.Skyline.MessageBus;
 using NationalInstruments.Skyline.MessageBus.JsonConverters;
-using NationalInstruments.Skyline.MessageBus.Util;
 using NationalInstruments.TDM.Processing.MessageLibrary.MessageObjects;
 using NationalInstruments.TDM.Processing.MessageLibrary.TDM_InformationAuditReadMessages;
 using System;
@@ -172,18 +171,4 @@ namespace NationalInstruments.TDM.Processing.MessageLibrary.TDM_InformationAudit
 
 	}
 
-	/// <summary>
-	/// Paged reply for a batch, with the same fields and defaults as the job reply. Collection may
-	/// be null and NextOffset is DateTime.MinValue when absent.
-	/// </summary>
-	public class TDM_InformationAuditReadGetMessageCollectionForBatchResponseBody
-	{
-        public CustomHeader CustomHeader { get; set; } 
-		
-		public List<IAMessage> Collection { get; set; } 
-		
-		public bool MoreRecordsAvailable { get; set; } 
-		
-		public DateTime NextOffset { get; set; } 
-	}
 }

@@ -1,6 +1,7 @@
 using Newtonsoft.Json;
 using NationalInstruments.Skyline.MessageBus;
 using NationalInstruments.Skyline.MessageBus.JsonConverters;
+using Interfaces = NationalInstruments.Skyline.MessageBus.Interfaces;
 using NationalInstruments.TDM.Processing.MessageLibrary.MessageObjects;
 using System;
 using System.Collections.Generic;

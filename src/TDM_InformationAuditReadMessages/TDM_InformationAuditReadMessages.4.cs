@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 using NationalInstruments.Skyline.MessageBus;
 using NationalInstruments.Skyline.MessageBus.Interfaces;
 using NationalInstruments.Skyline.MessageBus.JsonConverters;
-using NationalInstruments.Skyline.MessageBus.Validation;
 using NationalInstruments.TDM.Processing.MessageLibrary.MessageObjects;
 using System;
 using System.Collections.Generic;

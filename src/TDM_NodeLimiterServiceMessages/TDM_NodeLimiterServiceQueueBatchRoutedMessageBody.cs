@@ -6,7 +6,6 @@ using Newtonsoft.Json.Converters;
 using NationalInstruments.Skyline.MessageBus;
 using NationalInstruments.Skyline.MessageBus.JsonConverters;
 using Newtonsoft.Json.Serialization;
-using NationalInstruments.Skyline.MessageBus.Util;
 
 using NationalInstruments.TDM.Processing.MessageLibrary.MessageObjects;
 

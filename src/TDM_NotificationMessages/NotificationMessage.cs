@@ -607,32 +607,5 @@ namespace NationalInstruments.TDM.Processing.MessageLibrary.TDM_NotificationMess
     #endregion TDM_NotificationDataFinderWebServiceResponse
 
     #region TDM_NotificationDataPreprocessorWebServiceRequest
-    /// <summary>
-    /// This body has the same fields as the other requests, but OperationId is typed
-    /// DataPreprocessorOperation.
-    /// </summary>
-    public class TDM_NotificationDataPreprocessorWebServiceRequestBody
-    {
-        [JsonProperty("url")]
-        public string Url { get; set; }
-
-        [JsonProperty("httpMethod")]
-        public string HttpMethod { get; set; }
-
-        [JsonProperty("webParameters")]
-        public Dictionary<string, string> WebParameters { get; set; }
-
-        [JsonProperty("operationId")]
-        public DataPreprocessorOperation OperationId { get; set; }
-
-        [JsonProperty("environmentId")]
-        public string EnvironmentId { get; set; }
-
-        [JsonProperty("json")]
-        public string Json { get; set; }
-
-        [JsonProperty("user")]
-        public string User { get; set; }
-    }
     #endregion TDM_NotificationDataPreprocessorWebServiceRequest
 }

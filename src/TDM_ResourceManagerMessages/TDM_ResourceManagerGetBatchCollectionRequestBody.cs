@@ -1,6 +1,4 @@
 using Newtonsoft.Json;
-using NationalInstruments.Skyline.MessageBus.DataTypes;
-using NationalInstruments.TDM.MessageLibrary;
 using NationalInstruments.TDM.Processing.MessageLibrary.MessageObjects;
 
 namespace NationalInstruments.TDM.Processing.MessageLibrary.TDM_ResourceManagerMessages

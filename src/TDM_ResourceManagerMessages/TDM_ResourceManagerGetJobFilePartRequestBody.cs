@@ -11,7 +11,6 @@ namespace NationalInstruments.TDM.Processing.MessageLibrary.TDM_ResourceManagerM
 	using NationalInstruments.Skyline.MessageBus;
 	using NationalInstruments.Skyline.MessageBus.Interfaces;
 	using NationalInstruments.Skyline.MessageBus.JsonConverters;
-	using NationalInstruments.Skyline.MessageBus.Utilities;
 
   public class TDM_ResourceManagerGetJobFilePartRequestBody {
 		

@@ -4,10 +4,8 @@ using System.Linq;
 using System.Text;
 using Newtonsoft.Json;
 using NationalInstruments.Skyline.MessageBus;
-using NationalInstruments.Skyline.MessageBus.DataTypes;
 using NationalInstruments.Skyline.MessageBus.Interfaces;
 using NationalInstruments.Skyline.MessageBus.JsonConverters;
-using NationalInstruments.TDM.MessageLibrary;
 using NationalInstruments.TDM.Processing.MessageLibrary.MessageObjects;
 
 namespace NationalInstruments.TDM.Processing.MessageLibrary.TDM_ResourceManagerMessages

@@ -1,7 +1,5 @@
 using System;
 using Newtonsoft.Json;
-using NationalInstruments.Skyline.MessageBus.DataTypes;
-using NationalInstruments.TDM.MessageLibrary;
 using NationalInstruments.TDM.Processing.MessageLibrary.MessageObjects;
 
 namespace NationalInstruments.TDM.Processing.MessageLibrary.TDM_ResourceManagerMessages

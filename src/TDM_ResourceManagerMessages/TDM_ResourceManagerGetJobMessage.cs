@@ -4,6 +4,7 @@ using NationalInstruments.Skyline.MessageBus;
 using NationalInstruments.Skyline.MessageBus.Interfaces;
 using NationalInstruments.TDM.Processing.MessageLibrary.MessageObjects;
 using System.Globalization;
+using JsonConverters = NationalInstruments.Skyline.MessageBus.JsonConverters;
 
 namespace NationalInstruments.TDM.Processing.MessageLibrary.TDM_ResourceManagerMessages
 {

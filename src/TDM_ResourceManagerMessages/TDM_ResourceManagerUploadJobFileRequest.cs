@@ -17,7 +17,6 @@ namespace NationalInstruments.TDM.Processing.MessageLibrary.TDM_ResourceManagerM
   using NationalInstruments.Skyline.MessageBus;
   using NationalInstruments.Skyline.MessageBus.Interfaces;
   using NationalInstruments.Skyline.MessageBus.JsonConverters;
-  using NationalInstruments.Skyline.MessageBus.Utilities;
 
   /// <summary>
   /// Part of the message body, to be passed to the Body of the message.

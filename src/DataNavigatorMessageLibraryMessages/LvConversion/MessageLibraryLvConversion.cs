@@ -5,7 +5,6 @@ using NationalInstruments.TDM.Processing.MessageLibrary.TDM_DFNodeAgentServiceMe
 using NationalInstruments.TDM.Processing.MessageLibrary.TDM_NotificationMessages;
 using System.Collections.Generic;
 using NationalInstruments.TDM.Processing.MessageLibrary.TDM_ExportServiceMessages;
-using NationalInstruments.TDM.Processing.MessageLibrary.DataNavigatorMessageLibraryMessages.Dependencies;
 using System.ComponentModel.Composition;
 
 namespace NationalInstruments.TDM.Processing.MessageLibrary.DataNavigatorMessageLibraryMessages.LvConversion

@@ -4,7 +4,6 @@ using NationalInstruments.TDM.Processing.MessageLibrary.TDM_ConfigurationMessage
 using NationalInstruments.TDM.Processing.MessageLibrary.TDM_DFNodeAgentServiceMessages;
 using NationalInstruments.TDM.Processing.MessageLibrary.TDM_NotificationMessages;
 using System.Collections.Generic;
-using NationalInstruments.TDM.Processing.MessageLibrary.DataPreprocessorMessageLibraryMessages.Dependencies;
 using System.ComponentModel.Composition;
 
 namespace NationalInstruments.TDM.Processing.MessageLibrary.DataPreprocessorMessageLibraryMessages.LvConversion

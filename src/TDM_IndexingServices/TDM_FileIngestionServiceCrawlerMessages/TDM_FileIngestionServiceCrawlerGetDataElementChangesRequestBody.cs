@@ -1,8 +1,6 @@
 using Newtonsoft.Json;
 using NationalInstruments.Skyline.MessageBus;
-using NationalInstruments.Skyline.MessageBus.Diagnostics;
 using NationalInstruments.Skyline.MessageBus.Interfaces;
-using NationalInstruments.Skyline.MessageBus.InternalInterfaces;
 using NationalInstruments.Skyline.MessageBus.JsonConverters;
 namespace NationalInstruments.TDM.Processing.MessageLibrary.TDM_IndexingServices.TDM_FileIngestionServiceCrawlerMessages
 {

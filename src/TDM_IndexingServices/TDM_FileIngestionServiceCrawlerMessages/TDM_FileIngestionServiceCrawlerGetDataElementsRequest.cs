@@ -2,9 +2,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using Newtonsoft.Json;
 using NationalInstruments.Skyline.MessageBus;
-using NationalInstruments.Skyline.MessageBus.Diagnostics;
 using NationalInstruments.Skyline.MessageBus.Interfaces;
-using NationalInstruments.Skyline.MessageBus.InternalInterfaces;
 using NationalInstruments.Skyline.MessageBus.JsonConverters;
 namespace NationalInstruments.TDM.Processing.MessageLibrary.TDM_IndexingServices.TDM_FileIngestionServiceCrawlerMessages
 {
