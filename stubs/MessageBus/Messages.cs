@@ -28,8 +28,6 @@ namespace NationalInstruments.Skyline.MessageBus
         public int Code { get; }
 
         public string Message { get; }
-
-        public override string ToString() => $"{Code}: {Message}";
     }
 
     /// <summary>The header of a message on the bus.</summary>
