@@ -23,9 +23,18 @@ namespace NationalInstruments.Skyline.MessageBus.Interfaces
 
 namespace NationalInstruments.Skyline.MessageBus
 {
-    /// <summary>The pair of conversions of one message between the bus form and the Lv form.</summary>
+    /// <summary>
+    /// The pair of conversions of one message between the bus form and the Lv form, or the name
+    /// form: an Lv type name and the .NET type name that the bus maps it to.
+    /// </summary>
     public class MessageConversion
     {
+        public MessageConversion(string lvTypeName, string netTypeName)
+        {
+            LvTypeName = lvTypeName;
+            NetTypeName = netTypeName;
+        }
+
         public MessageConversion(Action<GenericMessage> toLv, Action<GenericMessage> fromLv)
         {
             ToLv = toLv;
@@ -35,5 +44,9 @@ namespace NationalInstruments.Skyline.MessageBus
         public Action<GenericMessage> ToLv { get; }
 
         public Action<GenericMessage> FromLv { get; }
+
+        public string LvTypeName { get; }
+
+        public string NetTypeName { get; }
     }
 }

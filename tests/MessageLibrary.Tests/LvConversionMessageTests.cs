@@ -100,10 +100,10 @@ namespace MessageLibrary.Tests
         }
 
         [Fact]
-        public void MefFindsSevenListsWithUniqueKeysEachNamingAMessageWhoseConversionsWork()
+        public void MefFindsEightListsWithUniqueKeysEachActionEntryNamingAMessageWhoseConversionsWork()
         {
             List<ILvConversion> lists = ComposeLists();
-            Assert.Equal(7, lists.Count);
+            Assert.Equal(8, lists.Count);
 
             var entries = lists.SelectMany(l => l.Conversions).ToList();
             Assert.Empty(entries.GroupBy(e => e.Key).Where(g => g.Count() > 1).Select(g => g.Key));
@@ -111,7 +111,7 @@ namespace MessageLibrary.Tests
             var messageTypes = Library.GetTypes()
                 .Where(t => typeof(MessageBase).IsAssignableFrom(t) && t.GetCustomAttribute<MessageAttribute>() != null)
                 .ToDictionary(t => t.GetCustomAttribute<MessageAttribute>().Name);
-            foreach (var entry in entries)
+            foreach (var entry in entries.Where(e => e.Value.ToLv != null))
             {
                 Assert.True(messageTypes.TryGetValue(entry.Key, out Type type), entry.Key + " names no message");
                 Assert.Equal(type, entry.Value.ToLv.Method.DeclaringType);
