@@ -38,12 +38,32 @@ namespace NationalInstruments.TDM.Processing.MessageLibrary.MessageObjects
         /// <summary>
         /// Type defines its assignment to a data type.
         /// </summary>
-        public DataType Type { get; set; }
+        public DataType Type
+        {
+            get { return _type; }
+            set
+            {
+                _type = value;
+                _value = null;
+            }
+        }
+
+        private DataType _type;
 
         /// <summary>
         /// Value holds the passed value. Interpreted depending on the assigned type.
         /// </summary>
-        public string Value { get; set; }
+        public string Value
+        {
+            get { return _valueText; }
+            set
+            {
+                _valueText = value;
+                _value = null;
+            }
+        }
+
+        private string _valueText;
 
         /// <summary>
         /// Description holds the Description of the argument, only for embedded jobs. 
