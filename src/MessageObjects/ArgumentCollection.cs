@@ -341,13 +341,11 @@ namespace NationalInstruments.TDM.Processing.MessageLibrary.MessageObjects
                 return clone;
 
             clone.EnsureAllocated();
-            foreach (Argument argument in input.DataItems.Values)
+            foreach (KeyValuePair<string, Argument> pair in input.DataItems)
             {
-                Argument cloneArgument = Argument.Clone(argument);
-                // The clone is keyed by each argument's Name, not by the source key. It matches
-                // the source only where keys equal names, and two arguments with the same Name
-                // make Dictionary.Add throw.
-                clone.DataItems.Add(cloneArgument.Name, cloneArgument);
+                Argument cloneArgument = Argument.Clone(pair.Value);
+                // The clone is keyed by the source key, so it keeps the same keys as its source.
+                clone.DataItems.Add(pair.Key, cloneArgument);
             }
 
             return clone;
