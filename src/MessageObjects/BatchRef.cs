@@ -38,16 +38,16 @@ namespace NationalInstruments.TDM.Processing.MessageLibrary.MessageObjects
 
 		    // Initializers run in order: Id is assigned first, then IdAsGuid writes into that Id.
 		    // When input.Id is null, IdAsGuid reads Guid.Empty and its setter creates a new Id.
-		    // The copy then has a non-null Id holding Guid.Empty. InternalProperties is the same
-		    // dictionary as in input, while Arguments and JobRefList are cloned.
+		    // The copy then has a non-null Id holding Guid.Empty. InternalProperties is copied into a
+		    // new dictionary, while Arguments and JobRefList are cloned.
 		    var output = new BatchRef()
 		    {
-		        Id = input.Id,
+		        Id = input.Id == null ? null : new GuidString(input.IdAsGuid),
 		        IdAsGuid = input.IdAsGuid,
 		        Name = input.Name,
 				Arguments = ArgumentCollection.Clone(input.Arguments),
 				JobRefList = JobCollection.Clone(input.JobRefList),
-			    InternalProperties = input.InternalProperties 
+			    InternalProperties = input.InternalProperties == null ? null : new Dictionary<string, string>(input.InternalProperties, input.InternalProperties.Comparer)
 			    
 		    };
 
