@@ -243,8 +243,8 @@ namespace NationalInstruments.TDM.Processing.MessageLibrary.TDM_ConfigurationMes
 			
 			logString += string.Format(CultureInfo.InvariantCulture, "Url={0} | ", Url);
 			logString += string.Format(CultureInfo.InvariantCulture, "HttpMethod={0} | ", HttpMethod);
-			// Throws when WebParameters is null, as it is for a request built from an empty body.
-			logString += string.Format(CultureInfo.InvariantCulture, "WebParameters.Count={0} | ", WebParameters.Count);
+			// WebParameters is null for a request built from an empty body; that is logged as a count of 0.
+			logString += string.Format(CultureInfo.InvariantCulture, "WebParameters.Count={0} | ", WebParameters != null ? WebParameters.Count : 0);
 			logString += string.Format(CultureInfo.InvariantCulture, "OperationId={0} | ", OperationId);
 			logString += string.Format(CultureInfo.InvariantCulture, "EnvironmentId={0} | ", EnvironmentId);
 			// Writes the whole Json payload and the User value into the log.
