@@ -236,8 +236,8 @@ namespace NationalInstruments.TDM.Processing.MessageLibrary.TDM_ConfigurationMes
 			
 			logString += string.Format(CultureInfo.InvariantCulture, "Url={0} | ", Url);
 			logString += string.Format(CultureInfo.InvariantCulture, "HttpMethod={0} | ", HttpMethod);
-			// Throws when WebParameters is null, as it is after construction from an empty body.
-			logString += string.Format(CultureInfo.InvariantCulture, "WebParameters.Count={0} | ", WebParameters.Count);
+			// WebParameters is null after construction from an empty body.
+			logString += string.Format(CultureInfo.InvariantCulture, "WebParameters.Count={0} | ", WebParameters == null ? 0 : WebParameters.Count);
 			logString += string.Format(CultureInfo.InvariantCulture, "OperationId={0} | ", OperationId);
 			logString += string.Format(CultureInfo.InvariantCulture, "EnvironmentId={0} | ", EnvironmentId);
 			logString += string.Format(CultureInfo.InvariantCulture, "Json={0} | ", Json);
