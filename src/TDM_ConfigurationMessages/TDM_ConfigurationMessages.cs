@@ -205,13 +205,12 @@ namespace NationalInstruments.TDM.Processing.MessageLibrary.TDM_ConfigurationMes
 		/// <returns>Message body as a string.</returns>
 		public string GetBodyLogString()
 		{
-			// WebParameters.Count is read directly, so logging a message whose WebParameters is
-			// null, such as one built from an empty body or with a null dictionary, throws instead
-			// of returning a string.
+			// A null WebParameters dictionary, such as one built from an empty body, is logged with
+			// a count of 0.
 			return string.Empty
 				+ string.Format( CultureInfo.InvariantCulture , "Url={0} | ", Url )
 				+ string.Format( CultureInfo.InvariantCulture , "HttpMethod={0} | ", HttpMethod )
-				+ string.Format( CultureInfo.InvariantCulture , "WebParameters.Count={0} | ", WebParameters.Count )
+				+ string.Format( CultureInfo.InvariantCulture , "WebParameters.Count={0} | ", WebParameters != null ? WebParameters.Count : 0 )
 				+ string.Format( CultureInfo.InvariantCulture , "OperationId={0} | ", OperationId )
 				+ string.Format( CultureInfo.InvariantCulture , "EnvironmentId={0} | ", EnvironmentId )
 				+ string.Format( CultureInfo.InvariantCulture , "Json={0} | ", Json )
@@ -624,12 +623,11 @@ namespace NationalInstruments.TDM.Processing.MessageLibrary.TDM_ConfigurationMes
 		/// <returns>Message body as a string.</returns>
 		public string GetBodyLogString()
 		{
-			// WebParameters.Count is read without a null check, so a null dictionary makes this
-			// logging call throw.
+			// A null WebParameters dictionary is logged with a count of 0.
 			return string.Empty
 				+ string.Format( CultureInfo.InvariantCulture , "Url={0} | ", Url )
 				+ string.Format( CultureInfo.InvariantCulture , "HttpMethod={0} | ", HttpMethod )
-				+ string.Format( CultureInfo.InvariantCulture , "WebParameters.Count={0} | ", WebParameters.Count )
+				+ string.Format( CultureInfo.InvariantCulture , "WebParameters.Count={0} | ", WebParameters != null ? WebParameters.Count : 0 )
 				+ string.Format( CultureInfo.InvariantCulture , "OperationId={0} | ", OperationId )
 				+ string.Format( CultureInfo.InvariantCulture , "EnvironmentId={0} | ", EnvironmentId )
 				+ string.Format( CultureInfo.InvariantCulture , "Json={0} | ", Json )
@@ -1034,12 +1032,11 @@ namespace NationalInstruments.TDM.Processing.MessageLibrary.TDM_ConfigurationMes
 		/// <returns>Message body as a string.</returns>
 		public string GetBodyLogString()
 		{
-			// WebParameters.Count is read without a null check, so a null dictionary makes this
-			// logging call throw.
+			// A null WebParameters dictionary is logged with a count of 0.
 			return string.Empty
 				+ string.Format( CultureInfo.InvariantCulture , "Url={0} | ", Url )
 				+ string.Format( CultureInfo.InvariantCulture , "HttpMethod={0} | ", HttpMethod )
-				+ string.Format( CultureInfo.InvariantCulture , "WebParameters.Count={0} | ", WebParameters.Count )
+				+ string.Format( CultureInfo.InvariantCulture , "WebParameters.Count={0} | ", WebParameters != null ? WebParameters.Count : 0 )
 				+ string.Format( CultureInfo.InvariantCulture , "OperationId={0} | ", OperationId )
 				+ string.Format( CultureInfo.InvariantCulture , "EnvironmentId={0} | ", EnvironmentId )
 				+ string.Format( CultureInfo.InvariantCulture , "Json={0} | ", Json )
