@@ -181,8 +181,8 @@ namespace NationalInstruments.TDM.Processing.MessageLibrary.TDM_DFNodeAgentServi
 			var logString = string.Empty;
             logString += string.Format(CultureInfo.InvariantCulture, "Url={0} | ", Url);
             logString += string.Format(CultureInfo.InvariantCulture, "HttpMethod={0} | ", HttpMethod);
-            // Throws if WebParameters is null, for example on a request parsed from an empty body.
-            logString += string.Format(CultureInfo.InvariantCulture, "WebParameters.Count={0} | ", WebParameters.Count);
+            // A null WebParameters, for example on a request parsed from an empty body, logs a count of 0.
+            logString += string.Format(CultureInfo.InvariantCulture, "WebParameters.Count={0} | ", WebParameters == null ? 0 : WebParameters.Count);
             logString += string.Format(CultureInfo.InvariantCulture, "OperationId={0} | ", OperationId);
             logString += string.Format(CultureInfo.InvariantCulture, "EnvironmentId={0} | ", EnvironmentId);
             logString += string.Format(CultureInfo.InvariantCulture, "Json={0} | ", Json);
