@@ -54,8 +54,8 @@ namespace NationalInstruments.TDM.Processing.MessageLibrary.TDM_ExportServiceMes
         {
 			Url = url;
 			HttpMethod = httpMethod;
-			// The dictionary reference is stored as passed. GetBodyLogString reads its Count, so a
-			// null here makes logging throw.
+			// The dictionary reference is stored as passed. GetBodyLogString reads its Count and
+			// logs 0 for a null.
 			WebParameters = webParameters;
 			OperationId = operationId;
 			EnvironmentId = environmentId;
@@ -179,9 +179,9 @@ namespace NationalInstruments.TDM.Processing.MessageLibrary.TDM_ExportServiceMes
 			var logString = string.Empty;
             logString += string.Format(CultureInfo.InvariantCulture, "Url={0} | ", Url);
             logString += string.Format(CultureInfo.InvariantCulture, "HttpMethod={0} | ", HttpMethod);
-            // Logs only the entry count of WebParameters, not its keys or values. It throws if the
+            // Logs only the entry count of WebParameters, not its keys or values. It logs 0 if the
             // dictionary is null.
-            logString += string.Format(CultureInfo.InvariantCulture, "WebParameters.Count={0} | ", WebParameters.Count);
+            logString += string.Format(CultureInfo.InvariantCulture, "WebParameters.Count={0} | ", WebParameters != null ? WebParameters.Count : 0);
             logString += string.Format(CultureInfo.InvariantCulture, "OperationId={0} | ", OperationId);
             logString += string.Format(CultureInfo.InvariantCulture, "EnvironmentId={0} | ", EnvironmentId);
             logString += string.Format(CultureInfo.InvariantCulture, "Json={0} | ", Json);
