@@ -204,7 +204,7 @@ namespace NationalInstruments.TDM.Processing.MessageLibrary.TDM_NotificationMess
             var logString = string.Empty;
             logString += string.Format(CultureInfo.InvariantCulture, "Url={0} | ", this.Url);
             logString += string.Format(CultureInfo.InvariantCulture, "HttpMethod={0} | ", this.HttpMethod);
-            logString += string.Format(CultureInfo.InvariantCulture, "WebParameters.Count={0} | ", this.WebParameters.Count);
+            logString += string.Format(CultureInfo.InvariantCulture, "WebParameters.Count={0} | ", this.WebParameters != null ? this.WebParameters.Count : 0);
             logString += string.Format(CultureInfo.InvariantCulture, "OperationId={0} | ", this.OperationId);
             logString += string.Format(CultureInfo.InvariantCulture, "EnvironmentId={0} | ", this.EnvironmentId);
             logString += string.Format(CultureInfo.InvariantCulture, "Json={0} | ", this.Json);
@@ -490,7 +490,7 @@ namespace NationalInstruments.TDM.Processing.MessageLibrary.TDM_NotificationMess
             var logString = string.Empty;
             logString += string.Format(CultureInfo.InvariantCulture, "Url={0} | ", this.Url);
             logString += string.Format(CultureInfo.InvariantCulture, "HttpMethod={0} | ", this.HttpMethod);
-            logString += string.Format(CultureInfo.InvariantCulture, "WebParameters.Count={0} | ", this.WebParameters.Count);
+            logString += string.Format(CultureInfo.InvariantCulture, "WebParameters.Count={0} | ", this.WebParameters != null ? this.WebParameters.Count : 0);
             logString += string.Format(CultureInfo.InvariantCulture, "OperationId={0} | ", this.OperationId);
             logString += string.Format(CultureInfo.InvariantCulture, "EnvironmentId={0} | ", this.EnvironmentId);
             logString += string.Format(CultureInfo.InvariantCulture, "Json={0} | ", this.Json);
