@@ -61,7 +61,7 @@ namespace NationalInstruments.TDM.Processing.MessageLibrary.TDM_NotificationMess
 			this.Components = components;
 			this.Type = type;
 			this.Environmentid = environmentid;
-			// Also stored as given; passing null makes GetBodyLogString throw.
+			// Also stored as given; null is allowed.
 			this.Properties = properties;
 			this.Save = save;
 		}
@@ -162,8 +162,8 @@ namespace NationalInstruments.TDM.Processing.MessageLibrary.TDM_NotificationMess
 		{
 			string s = string.Empty;
 			// Components prints its type name, not its items, and Properties logs only its count,
-			// so it throws when Properties is null.
-			s += string.Format(System.Globalization.CultureInfo.InvariantCulture, "Components={0} | ", Components) + string.Format(System.Globalization.CultureInfo.InvariantCulture, "Type={0} | ", Type) + string.Format(System.Globalization.CultureInfo.InvariantCulture, "Environmentid={0} | ", Environmentid) + string.Format(System.Globalization.CultureInfo.InvariantCulture, "Properties.Count={0} | ", Properties.Count) + string.Format(System.Globalization.CultureInfo.InvariantCulture, "Save={0} | ", Save);
+			// which is left empty when Properties is null.
+			s += string.Format(System.Globalization.CultureInfo.InvariantCulture, "Components={0} | ", Components) + string.Format(System.Globalization.CultureInfo.InvariantCulture, "Type={0} | ", Type) + string.Format(System.Globalization.CultureInfo.InvariantCulture, "Environmentid={0} | ", Environmentid) + string.Format(System.Globalization.CultureInfo.InvariantCulture, "Properties.Count={0} | ", Properties?.Count) + string.Format(System.Globalization.CultureInfo.InvariantCulture, "Save={0} | ", Save);
 			
 			return s;
 		}
