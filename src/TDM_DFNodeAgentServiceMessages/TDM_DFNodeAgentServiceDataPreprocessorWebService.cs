@@ -224,7 +224,7 @@ namespace NationalInstruments.TDM.Processing.MessageLibrary.TDM_DFNodeAgentServi
         }
 
         /// <summary>
-        /// WebParameters is logged only by count, and this throws if the dictionary is null, for
+        /// WebParameters is logged only by count, and as 0 if the dictionary is null, for
         /// example when the JSON omitted it. Json and User are written out in full.
         /// </summary>
         public string GetBodyLogString()
@@ -232,7 +232,7 @@ namespace NationalInstruments.TDM.Processing.MessageLibrary.TDM_DFNodeAgentServi
             return string.Empty
                  + string.Format(CultureInfo.InvariantCulture, "Url={0} | ", this.Url)
                  + string.Format(CultureInfo.InvariantCulture, "HttpMethod={0} | ", this.HttpMethod)
-                 + string.Format(CultureInfo.InvariantCulture, "WebParameters.Count={0} | ", this.WebParameters.Count)
+                 + string.Format(CultureInfo.InvariantCulture, "WebParameters.Count={0} | ", this.WebParameters != null ? this.WebParameters.Count : 0)
                  + string.Format(CultureInfo.InvariantCulture, "OperationId={0} | ", this.OperationId)
                  + string.Format(CultureInfo.InvariantCulture, "EnvironmentId={0} | ", this.EnvironmentId)
                  + string.Format(CultureInfo.InvariantCulture, "Json={0} | ", this.Json)

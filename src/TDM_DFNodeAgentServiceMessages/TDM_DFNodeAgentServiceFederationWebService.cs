@@ -246,7 +246,7 @@ namespace NationalInstruments.TDM.Processing.MessageLibrary.TDM_DFNodeAgentServi
         }
 
         /// <summary>
-        /// This throws NullReferenceException when WebParameters is null. Only the parameter count
+        /// A null WebParameters is logged as a count of 0. Only the parameter count
         /// is logged, not the values.
         /// </summary>
         public string GetBodyLogString()
@@ -254,7 +254,7 @@ namespace NationalInstruments.TDM.Processing.MessageLibrary.TDM_DFNodeAgentServi
             return string.Empty
                  + string.Format(CultureInfo.InvariantCulture, "Url={0} | ", this.Url)
                  + string.Format(CultureInfo.InvariantCulture, "HttpMethod={0} | ", this.HttpMethod)
-                 + string.Format(CultureInfo.InvariantCulture, "WebParameters.Count={0} | ", this.WebParameters.Count)
+                 + string.Format(CultureInfo.InvariantCulture, "WebParameters.Count={0} | ", this.WebParameters != null ? this.WebParameters.Count : 0)
                  + string.Format(CultureInfo.InvariantCulture, "OperationId={0} | ", this.OperationId)
                  + string.Format(CultureInfo.InvariantCulture, "EnvironmentId={0} | ", this.EnvironmentId)
                  + string.Format(CultureInfo.InvariantCulture, "Json={0} | ", this.Json)

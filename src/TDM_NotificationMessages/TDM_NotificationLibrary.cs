@@ -213,8 +213,8 @@ namespace NationalInstruments.TDM.Processing.MessageLibrary.TDM_NotificationMess
 			// lines can be compared across hosts.
 			body += string.Format(System.Globalization.CultureInfo.InvariantCulture,"Url={0} | ", Url);
 			body += string.Format(System.Globalization.CultureInfo.InvariantCulture,"HttpMethod={0} | ", HttpMethod);
-			// WebParameters must be non-null here, because Count is read directly.
-			body += string.Format(System.Globalization.CultureInfo.InvariantCulture,"WebParameters.Count={0} | ", WebParameters.Count);
+			// A null WebParameters is logged as a count of 0.
+			body += string.Format(System.Globalization.CultureInfo.InvariantCulture,"WebParameters.Count={0} | ", WebParameters != null ? WebParameters.Count : 0);
 			body += string.Format(System.Globalization.CultureInfo.InvariantCulture,"OperationId={0} | ", OperationId);
 			body += string.Format(System.Globalization.CultureInfo.InvariantCulture,"EnvironmentId={0} | ", EnvironmentId);
 			// The Json payload and User are written out in full, so log size grows with the
@@ -522,8 +522,8 @@ namespace NationalInstruments.TDM.Processing.MessageLibrary.TDM_NotificationMess
 			var body = string.Empty;
 			body += string.Format(System.Globalization.CultureInfo.InvariantCulture,"Url={0} | ", Url);
 			body += string.Format(System.Globalization.CultureInfo.InvariantCulture,"HttpMethod={0} | ", HttpMethod);
-			// WebParameters must be non-null here, because Count is read directly.
-			body += string.Format(System.Globalization.CultureInfo.InvariantCulture,"WebParameters.Count={0} | ", WebParameters.Count);
+			// A null WebParameters is logged as a count of 0.
+			body += string.Format(System.Globalization.CultureInfo.InvariantCulture,"WebParameters.Count={0} | ", WebParameters != null ? WebParameters.Count : 0);
 			body += string.Format(System.Globalization.CultureInfo.InvariantCulture,"OperationId={0} | ", OperationId);
 			body += string.Format(System.Globalization.CultureInfo.InvariantCulture,"EnvironmentId={0} | ", EnvironmentId);
 			body += string.Format(System.Globalization.CultureInfo.InvariantCulture,"Json={0} | ", Json);
