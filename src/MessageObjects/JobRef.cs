@@ -109,8 +109,8 @@ namespace NationalInstruments.TDM.Processing.MessageLibrary.MessageObjects
 		        return null;
 		    }
 
-		    // Arguments gets its own copy and DataLinks a new list below. InternalProperties is
-		    // the same dictionary as in input, so a change through either object shows in both.
+		    // Id, Arguments and InternalProperties get their own copies and DataLinks a new list
+		    // below, so a change through either object does not show in the other.
 		    var output = new JobRef
 		    {
                 AdaptorType = input.AdaptorType,
@@ -118,14 +118,14 @@ namespace NationalInstruments.TDM.Processing.MessageLibrary.MessageObjects
 		        Arguments = ArgumentCollection.Clone(input.Arguments),
 		        CurrDataProviderParameters = input.CurrDataProviderParameters,
 		        CurrDataProviderPluginName = input.CurrDataProviderPluginName,
-		        Id = input.Id,
+		        Id = input.Id == null ? null : new GuidString { Value = input.Id.Value },
 		        Name = input.Name,
 		        DataLinks = null,
 		        FileSize = input.FileSize,
 		        Md5 = input.Md5,
 		        MainFile = input.MainFile,
 		        Type = input.Type,
-                InternalProperties = input.InternalProperties
+                InternalProperties = input.InternalProperties == null ? null : new Dictionary<string, string>(input.InternalProperties, input.InternalProperties.Comparer)
 		    };
 
 		    // DataLinks was left null above and is rebuilt only when input has a list, so a null
