@@ -12,10 +12,10 @@ namespace MessageLibrary.Tests
         [Fact]
         public void BatchWithTypedArgumentsSurvivesJsonAndClone()
         {
-            var batch = new BatchRef(Guid.NewGuid()) { Name = "nightly" };
+            var batch = new BatchRef(Guid.NewGuid()) { Name = "nightly", InternalProperties = new Dictionary<string, string>() };
             batch.AddArgument("Threshold", new Argument(2.5) { Name = "Threshold" });
             batch.AddArgument("Runs", new Argument(3) { Name = "Runs" });
-            var job = new JobRef(Guid.NewGuid()) { Name = "fft", Type = JobType.CustomJob };
+            var job = new JobRef(Guid.NewGuid()) { Name = "fft", Type = JobType.CustomJob, InternalProperties = new Dictionary<string, string>() };
             job.AddArgument("Verbose", new Argument(true) { Name = "Verbose" });
             batch.AddJob(job);
 
@@ -27,6 +27,14 @@ namespace MessageLibrary.Tests
             Assert.Equal(3, clone.Arguments["Runs"].GetInt());
             Assert.True(clone.JobRefList.Collection[0].Arguments["Verbose"].GetBool());
             Assert.Equal(batch.Arguments, clone.Arguments);
+
+            // The copy is deep: a new id or internal property on it leaves its source as it was.
+            clone.IdAsGuid = Guid.NewGuid();
+            clone.InternalProperties["node"] = "n-1";
+            clone.JobRefList.Collection[0].InternalProperties["node"] = "n-1";
+            Assert.Equal(batch.IdAsGuid, read.IdAsGuid);
+            Assert.Empty(read.InternalProperties);
+            Assert.Empty(read.JobRefList.Collection[0].InternalProperties);
             Assert.Equal(BatchStatusCode.Failure, BatchStatus.CreateFailureObj().Code);
         }
 
@@ -35,6 +43,8 @@ namespace MessageLibrary.Tests
         {
             var number = new Argument(DataType.Int, "7") { Name = "n" };
             Assert.Equal(7, number.GetInt());
+            number.Value = "8";
+            Assert.Equal(8, number.GetInt());
             Assert.Throws<ProcessingException>(() => number.GetDouble());
             Assert.Throws<ProcessingException>(() => number.SetString("x"));
 
@@ -55,6 +65,7 @@ namespace MessageLibrary.Tests
             collection.Add("a", "first");
             collection.Add("a", "second");
             Assert.Equal("second", collection["a"].GetString());
+            Assert.Equal(collection, ArgumentCollection.Clone(collection));
             Assert.False(collection.TryGetValue("missing", out _));
             Assert.Throws<ProcessingException>(() => collection.GetItem("missing"));
 

@@ -140,6 +140,7 @@ namespace MessageLibrary.Tests
             Assert.Equal(0, size.LoggingFileSizeMb);
             Assert.Null(Received("TDM_ConfigurationInstanceNodeListRequest", null).ToTDM_ConfigurationInstanceNodeListRequest().EnvId);
             Assert.Equal(0, Received("TDM_ConfigurationGetNumberOfNodeworkerResponse", "").ToTDM_ConfigurationGetNumberOfNodeworkerResponse().NumberOfNodeworker);
+            Assert.Contains("WebParameters.Count=0 | ", Received("TDM_ConfigurationDataFinderWebServiceRequest", "{}").ToTDM_ConfigurationDataFinderWebServiceRequest().GetBodyLogString());
         }
 
         [Fact]

@@ -145,6 +145,8 @@ namespace MessageLibrary.Tests
             Assert.Equal("env-2", read.Environmentid);
             Assert.False(read.Save);
             Assert.Contains("Type=EexclusiveModeStatusChange | Environmentid=env-2 | Properties.Count=0 | Save=False", read.GetBodyLogString());
+            Assert.Contains("Properties.Count= | ", Received(TDM_NotificationPublishNotificationRoutedMessage.Name, "{\"save\":true}")
+                .ToTDM_NotificationPublishNotificationRoutedMessage().GetBodyLogString());
         }
 
         [Fact]
