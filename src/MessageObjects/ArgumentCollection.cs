@@ -107,8 +107,7 @@ namespace NationalInstruments.TDM.Processing.MessageLibrary.MessageObjects
             if (String.IsNullOrWhiteSpace(serializedJson))
                 return new ArgumentCollection();
 
-            ArgumentCollection collection = JsonConvert.DeserializeObject<ArgumentCollection>(serializedJson);
-            return collection;
+            return JsonConvert.DeserializeObject<ArgumentCollection>(serializedJson);
         }
 
         /// <summary>
@@ -119,8 +118,7 @@ namespace NationalInstruments.TDM.Processing.MessageLibrary.MessageObjects
         {
             // DataItems is written as a JSON object keyed by the dictionary keys. An unallocated
             // collection is written with DataItems as null.
-            string serializedJson = JsonConvert.SerializeObject(this);
-            return serializedJson;
+            return JsonConvert.SerializeObject(this);
         }
 
         /// <summary>
