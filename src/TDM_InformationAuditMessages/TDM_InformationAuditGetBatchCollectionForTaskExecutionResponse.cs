@@ -141,8 +141,8 @@ namespace NationalInstruments.TDM.Processing.MessageLibrary.TDM_InformationAudit
         /// </summary>
         public static void ToLv(GenericMessage generic)
         {
-            var fromLv = JsonConvert.DeserializeObject<TDM_InformationAuditGetBatchCollectionForTaskExecutionResponseBody>(Encoding.UTF8.GetString(generic.BodyBytes), MessageBase.DefaultConverters);
-            generic.BodyBytes = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(fromLv, LabviewJsonConverter.Instance));
+            var body = JsonConvert.DeserializeObject<TDM_InformationAuditGetBatchCollectionForTaskExecutionResponseBody>(Encoding.UTF8.GetString(generic.BodyBytes), MessageBase.DefaultConverters);
+            generic.BodyBytes = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(body, LabviewJsonConverter.Instance));
         }
 
         /// <summary>
